@@ -4,10 +4,6 @@ using System.Web.Mail;
 
 class Module
 {
-	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe int _snprintf(void* p0, uint p1, void* p2);
-
 	public static unsafe int E_SendEmail(sbyte* server_name, sbyte* s_to, sbyte* s_from, sbyte* Subject, sbyte* body, sbyte* att)
 	{
 		if (s_to == null)
